@@ -33,7 +33,7 @@ public class ShowPopup : MonoBehaviour {
 
 		if (background != null) {
 			SpriteRenderer srs = background.GetComponent<SpriteRenderer> ();
-			float cameraHeight = myCamera.GetComponent<Camera>().orthographicSize * 2;
+			float cameraHeight = myCamera.orthographicSize * 2;
 			float worldScreenWidth = cameraHeight / Screen.height * Screen.width;
 			// Fills the camera view with 2 extra scale units per axis. Example: orthographic size
 			// 5 on 1920x1080 gives a view of about 17.78 x 10, so a 1x1 sprite scales to about
