@@ -83,10 +83,7 @@ public class ShowPopup : MonoBehaviour {
 
 
 	void Pressed(GameObject btn){
-		string btnname = btn.name;
-
-	
-		if (btnname == "popupCloseBtn") {
+		if (btn.name == "popupCloseBtn") {
             // Unlike Cancel, this does not reactivate the hidden objects.
             Destroy(this.gameObject, 0.1f);
 
