@@ -23,7 +23,7 @@ public class ShowPopup : MonoBehaviour {
 	XmlDocument prefXml;
     public GameObject[] hidenobj;
 
-    GameObject newgame;
+    GameObject dropsp;
 
 	public GameObject Title;
 
@@ -97,9 +97,9 @@ public class ShowPopup : MonoBehaviour {
         Title.GetComponent<TextMesh>().text = description;
         // Find only returns active objects, so an already hidden "dropsp" stays null and Cancel
         // leaves it untouched.
-        newgame = GameObject.Find("dropsp");
-        if (newgame != null) {
-            newgame.SetActive(false);
+        dropsp = GameObject.Find("dropsp");
+        if (dropsp != null) {
+            dropsp.SetActive(false);
         }
         for (int i = 0; i < hidenobj.Length; i++) {
             hidenobj[i].SetActive(false);
@@ -109,8 +109,8 @@ public class ShowPopup : MonoBehaviour {
 
     public void Cancel() {
 
-        if (newgame != null) {
-            newgame.SetActive(true);
+        if (dropsp != null) {
+            dropsp.SetActive(true);
         }
         this.gameObject.SetActive(false);
         for (int i = 0; i < hidenobj.Length; i++) {
